@@ -236,7 +236,7 @@ public class AiueoScript : MonoBehaviour
 
             //指定秒数停止
             yield return new WaitForSeconds(spdTime);
-            OnButtonDown();
+            if (pauseFlg == false) { OnButtonDown(); }
         }
     }
 
@@ -275,6 +275,7 @@ public class AiueoScript : MonoBehaviour
                 // GetLloop would exit on its first check.
                 pauseFlg = false;
                 AutoButton.GetComponentInChildren<Text>().text = "STOP";
+                StopAllCoroutines();
                 StartCoroutine(GetLloop());
             }
             else

@@ -138,6 +138,14 @@ public class JobTests
         training.PushAutoButton();
         training.PushAutoButton();
         Assert.Equal("AUTO", TextOf("AutoButton"));
+        MonoBehaviour.PassTime(2);
+        Assert.Equal(5, AudioSource.played.Count);
+        training.PushAutoButton();
+        MonoBehaviour.PassTime(0.5f);
+        training.PushAutoButton();
+        training.PushAutoButton();
+        MonoBehaviour.PassTime(1);
+        Assert.Equal(new[] { "0", "1", "2", "3", "4", "0" }, AudioSource.played);
 
         training = Training();
         training.ButtonAllOFF();

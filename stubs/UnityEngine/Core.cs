@@ -60,7 +60,7 @@ namespace UnityEngine
 
     public class MonoBehaviour : Component
     {
-        class Routine { public IEnumerator body; public float wakeAt; }
+        class Routine { public MonoBehaviour owner; public IEnumerator body; public float wakeAt; }
 
         static readonly List<Routine> routines = new List<Routine>();
         static float now;
@@ -70,9 +70,11 @@ namespace UnityEngine
         // Runs the coroutine at once up to its first yield, then on as play time passes.
         public void StartCoroutine(IEnumerator routine)
         {
-            var r = new Routine { body = routine };
+            var r = new Routine { owner = this, body = routine };
             if (Step(r)) routines.Add(r);
         }
+
+        public void StopAllCoroutines() => routines.RemoveAll(r => r.owner == this);
 
         static bool Step(Routine r)
         {
