@@ -37,7 +37,7 @@ public class StartScript : MonoBehaviour
     {
         // Every switch sets all three panels explicitly, so the result does not depend on which
         // panel was shown before.
-        HiraPanel.gameObject.SetActive(false);
+        HiraPanel.SetActive(false);
         KanaPanel.SetActive(true);
         IPAPanel.SetActive(false);
 
@@ -48,7 +48,7 @@ public class StartScript : MonoBehaviour
     /// </summary>
     public void PushHiraganaButton()
     {
-        HiraPanel.gameObject.SetActive(true);
+        HiraPanel.SetActive(true);
         KanaPanel.SetActive(false);
         IPAPanel.SetActive(false);
 
@@ -56,7 +56,7 @@ public class StartScript : MonoBehaviour
 
     public void PushIPAButton()
     {
-        IPAPanel.gameObject.SetActive(true);
+        IPAPanel.SetActive(true);
         HiraPanel.SetActive(false);
         KanaPanel.SetActive(false);
     }

@@ -17,7 +17,6 @@ namespace UnityEngine
         readonly List<Component> components = new List<Component>();
         public bool activeSelf { get; private set; } = true;
         public Transform transform { get; }
-        public GameObject gameObject => this;
 
         // A new object joins the loaded scene.
         public GameObject(string name)
