@@ -224,7 +224,7 @@ public class AiueoScript : MonoBehaviour
 
 
     //自動ループ処理
-    IEnumerator GetLloop()
+    IEnumerator AutoLoop()
     {
         while (true)
         {
@@ -272,11 +272,11 @@ public class AiueoScript : MonoBehaviour
             if (pauseFlg == true)
             {
                 // The flag is cleared before StartCoroutine. If it were set to true first,
-                // GetLloop would exit on its first check.
+                // AutoLoop would exit on its first check.
                 pauseFlg = false;
                 AutoButton.GetComponentInChildren<Text>().text = "STOP";
                 StopAllCoroutines();
-                StartCoroutine(GetLloop());
+                StartCoroutine(AutoLoop());
             }
             else
             {
