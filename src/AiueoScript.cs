@@ -607,25 +607,25 @@ public class AiueoScript : MonoBehaviour
     //ランダム処理
     void Random()
     {
-        int g;
-        int Num = numE;
+        int drawn;
+        int remaining = numE;
         for (int i = 0; i < numE; i++)
         {
-            // Range with int arguments excludes the upper bound, so g stays within the entries
+            // Range with int arguments excludes the upper bound, so drawn stays within the entries
             // still undrawn.
-            g = UnityEngine.Random.Range(0, Num);
-            dspNo[i] = tempNo[g];
-            jgKana[i] = jgKana2[g];
-            dspStr[i] = dspStr2[g];
-            // The loop copies slot k+1 for k up to Num-1, so it reads one slot past the live
+            drawn = UnityEngine.Random.Range(0, remaining);
+            dspNo[i] = tempNo[drawn];
+            jgKana[i] = jgKana2[drawn];
+            dspStr[i] = dspStr2[drawn];
+            // The loop copies slot k+1 for k up to remaining-1, so it reads one slot past the live
             // entries. It relies on the arrays being larger than numE.
-            for (int k = g; k < Num; k++)
+            for (int k = drawn; k < remaining; k++)
             {
                 tempNo[k] = tempNo[k + 1];
                 jgKana2[k] = jgKana2[k + 1];
                 dspStr2[k] = dspStr2[k + 1];
             }
-            Num = Num - 1;
+            remaining = remaining - 1;
         }
         randomFlg = true;
         MessageBoard();
