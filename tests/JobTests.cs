@@ -1,4 +1,4 @@
-// One test for each job in ../shared/jobs.md, loading scenes as the example does, then the rules
+// One test for each job of the three scenes, loading scenes as the example does, then the rules
 // the jobs rest on. The scripts keep static state, so the tests run one at a time.
 using System.Linq;
 using UnityEngine;
